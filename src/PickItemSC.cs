@@ -63,7 +63,7 @@ public class PickItemSC : MonoBehaviour
                 {
                     GameManager.instance.playerSkill.intYG++;
                 }
-                UIManager.instance.PickItem("红药水 + 1", new Color(8.627451f, 0.078431375f, 0.23529412f));
+                UIManager.instance.PickItem("红药水 + 1", new Color(0.8627451f, 0.078431375f, 0.23529412f));
             }
             else if (itemENUM == ItemENUM.蓝瓶)
             {
