@@ -58,8 +58,9 @@ public class Example
     {
         PickItemSC pickItem = new GameObject().AddComponent<PickItemSC>();
         pickItem.itemENUM = _item;
-        pickItem.transform.position = new Vector3(SavedPoints(_item).Count + 1, 0, 0);
-        SavedPoints(_item).Add(pickItem.transform.position);
+        List<Vector3> savedPoints = SavedPoints(_item);
+        pickItem.transform.position = new Vector3(savedPoints.Count + 1, 0, 0);
+        savedPoints.Add(pickItem.transform.position);
         pickItem.SendMessage("OnTriggerEnter2D", _other);
         return pickItem;
     }
