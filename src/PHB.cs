@@ -70,7 +70,7 @@ public class PHB : MonoBehaviour
         for (int i = 0; i < 20; i++)
         {
             print(strings1[i]);
-            string[] strings2 = strings1[i+ _addint].Split(new char[] { ',' });
+            string[] strings2 = strings1[i+ _addint].Split(',');
             // The last row gets no trailing break, so the panel has no empty line after it.
             if (i < 19)
             {

@@ -108,7 +108,7 @@ public class PickItemSC : MonoBehaviour
                 }
                 GameManager.instance.player.Gold += getInt;
                 MapManager.instance.saveGoldPiont.Remove(transform.position);
-                UIManager.instance.PickItem("金币加 + " + getInt.ToString(), new Color(1f, 0.54901963f, 0f));
+                UIManager.instance.PickItem("金币加 + " + getInt, new Color(1f, 0.54901963f, 0f));
                 GameManager.instance.playerSkill.intXY += 5;
             }
 
