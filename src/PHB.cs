@@ -46,9 +46,8 @@ public class PHB : MonoBehaviour
         coutPHB = "";
         b1.gameObject.SetActive(false);
         b2.gameObject.SetActive(false);
-        string[] strings1 = phbstr.Split('-');
         // Doubling each line break puts a blank line between reports.
-        tiaozhanjilu.text = strings1[1].Replace("\r\n", "\r\n\r\n");
+        tiaozhanjilu.text = phbstr.Split('-')[1].Replace("\r\n", "\r\n\r\n");
         panl.SetActive(true);
     }
     /// <summary>
