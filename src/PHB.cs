@@ -65,21 +65,21 @@ public class PHB : MonoBehaviour
         b1.gameObject.SetActive(true);
         b2.gameObject.SetActive(true);
         // Entries are split on CRLF only; text with bare LF line endings gives a single entry.
-        string[] strings1 = phbstr.Split(new string[] { "\r\n" }, System.StringSplitOptions.None);
+        string[] lines = phbstr.Split(new string[] { "\r\n" }, System.StringSplitOptions.None);
         for (int i = 0; i < 20; i++)
         {
-            print(strings1[i]);
-            string[] strings2 = strings1[i+ _addint].Split(',');
+            print(lines[i]);
+            string[] entry = lines[i+ _addint].Split(',');
             // The last row gets no trailing break, so the panel has no empty line after it.
             if (i < 19)
             {
-                namePHB += strings2[0] + "\r\n";
-                coutPHB += strings2[1] + "\r\n";
+                namePHB += entry[0] + "\r\n";
+                coutPHB += entry[1] + "\r\n";
             }
             else
             {
-                namePHB += strings2[0];
-                coutPHB += strings2[1];
+                namePHB += entry[0];
+                coutPHB += entry[1];
             }
         }
         nemetmp.text = namePHB;
